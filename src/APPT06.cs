@@ -120,9 +120,9 @@ public class APPT06 : MonoBehaviour
 	{
 		//設定隨機陣列十個數字
 		int iRndNum = max - min + 1;
-		// J is the count of values still unpicked; only the first J slots of iSourceArr are live,
-		// so each draw indexes within them.
-		int J = iRndNum;
+		// iRemain is the count of values still unpicked; only the first iRemain slots of iSourceArr
+		// are live, so each draw indexes within them.
+		int iRemain = iRndNum;
 		int[] iSourceArr = new int[iRndNum];
 		int i = 0;
 		int k = 0;//使陣列開始值為0
@@ -134,18 +134,18 @@ public class APPT06 : MonoBehaviour
 		// of 4.
 		for ( i = 0; i < takeOut; ++i ) 
 		{
-			// Random.Range with int arguments excludes the upper bound, so the index is 0 to J-1.
-			int iRandomIndex = Random.Range( 0, J );
+			// Random.Range with int arguments excludes the upper bound, so the index is 0 to iRemain-1.
+			int iRandomIndex = Random.Range( 0, iRemain );
 			Debug.Log(iRandomIndex.ToString() + " " + iSourceArr[iRandomIndex].ToString());
 			//產生的十個方塊資料塞進 CNum裡
 			CNum[i] = iSourceArr[iRandomIndex];
 			// Shifting the tail left removes the picked value, so the four digits are always
 			// distinct; for 0..9 the pool shrinks 10, 9, 8, 7.
-			for(k = iRandomIndex; k < J - 1; ++k)
+			for(k = iRandomIndex; k < iRemain - 1; ++k)
 			{
 				iSourceArr[k] = iSourceArr[k + 1];
 			}
-			J--;
+			iRemain--;
 		}
 	}
 	/***************************************************************

@@ -58,7 +58,7 @@ public class TimeRandom :  MonoBehaviour
 	{
 		//設定隨機陣列十個數字
 		int iRndNum = max - min + 1;
-		int J = iRndNum;
+		int iRemain = iRndNum;
 		int[] iSourceArr = new int[iRndNum];
 		int i = 0;
 		int k = 0;//使陣列開始值為0
@@ -68,17 +68,17 @@ public class TimeRandom :  MonoBehaviour
 		}
 		for ( i = 0; i < takeOut; ++i ) 
 		{
-			// The exclusive upper bound keeps the index inside the J live slots.
-			int iRandomIndex = Random.Range( 0, J );
+			// The exclusive upper bound keeps the index inside the iRemain live slots.
+			int iRandomIndex = Random.Range( 0, iRemain );
 			Debug.Log(iRandomIndex.ToString() + " " + iSourceArr[iRandomIndex].ToString());
 			//產生的十個方塊資料塞進 CNum裡
 			CNum[i] = iSourceArr[iRandomIndex];
 			// Removing the chosen value from the pool keeps every digit in one draw distinct.
-			for(k = iRandomIndex; k < J - 1; ++k)
+			for(k = iRandomIndex; k < iRemain - 1; ++k)
 			{
 				iSourceArr[k] = iSourceArr[k + 1];
 			}
-			J--;
+			iRemain--;
 		}
 	}
 }
